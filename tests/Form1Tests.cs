@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Momenteum_Neural_Network.Tests
+{
+    /// <summary>
+    /// Drives the real Form1 the way a user does: fills its boxes, presses Done and reads Form2.
+    /// </summary>
+    public class Form1Tests : IDisposable
+    {
+        static readonly string[] Xor = { "0 0 0", "0 1 1", "1 0 1", "1 1 0" };
+        const string Sample = "Final weights for this tested sample ";
+
+        static void Fill(Form1 form)
+        {
+            form.InputsLBox.Lines = Xor;
+            form.Controls["HiddenBox"].Text = "2";
+            form.Controls["MomenteumBox"].Text = "1";
+            form.Controls["LearningRateBox"].Text = "0.5";
+            form.Controls["MSEBox"].Text = "0.01";
+            form.Controls["IterationsBox"].Text = "1000";
+        }
+
+        static void PressDone(Form1 form)
+        {
+            ((Button)form.Controls["Done"]).PerformClick();
+        }
+
+        static Form2 Results()
+        {
+            return (Form2)Application.OpenForms["Form2"];
+        }
+
+        static Form1 ShowForm1()
+        {
+            Form1 form = new Form1();
+            form.Show();
+            Fill(form);
+            return form;
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Close();
+        }
+
+        [Fact]
+        public void MainOpensForm1AndDoneReportsEveryHeldOutSample()
+        {
+            string weights = null;
+            string accuracy = null;
+            Exception failure = null;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                Form1 form = (Form1)Application.OpenForms["Form1"];
+                try
+                {
+                    Fill(form);
+                    PressDone(form);
+                    weights = Results().WeightsBox.Text;
+                    accuracy = Results().AccuracyBox.Text;
+                    Results().Close();
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                form.Close();
+            };
+            timer.Start();
+            typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
+            timer.Dispose();
+
+            Assert.Null(failure);
+            string[] blocks = weights.Split(new[] { Sample }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(4, blocks.Length);
+            for (int i = 0; i < Xor.Length; i++)
+            {
+                string[] t = Xor[i].Split(' ');
+                Assert.StartsWith("Input 1: " + t[0] + ", Input 2: " + t[1] + ", \r\n", blocks[i]);
+            }
+            // Each round trains with its own sample held out, so no two rounds end on the same
+            // weights.
+            List<string> trained = blocks.Select(b => b.Substring(b.IndexOf("\r\n"))).ToList();
+            Assert.Equal(4, trained.Distinct().Count());
+            // Layer 2 holds a single output node, so every weight into it goes to node 1.
+            string intoOutput = blocks[0].Substring(blocks[0].IndexOf("Weights from Layer 1 to Layer 2:"));
+            Assert.Equal(2, intoOutput.Split('\n').Count(l => l.StartsWith("Weight from node ")));
+            Assert.Contains("Weight from node 1 to node 1: ", intoOutput);
+            Assert.Contains("Weight from node 2 to node 1: ", intoOutput);
+            // Either output, 0 or 1, matches some sample's Desired value, so all four count.
+            Assert.Equal("Accuracy = Classified / (Classified + UnClassified) = 4/ (4+0) = 1", accuracy);
+        }
+
+        [Theory]
+        [InlineData("MomenteumBox", "x", "Please Enter Double For Momenteum")]
+        [InlineData("LearningRateBox", "x", "Please Enter Double For Learning Rate")]
+        [InlineData("MSEBox", "x", "Please Enter Double For Mean Square Error")]
+        [InlineData("IterationsBox", "1.5", "Please Enter Integer For Number Of Iterations")]
+        public void WrongEntryNamesItsBoxAndTrainsNothing(string box, string entry, string message)
+        {
+            Form1 form = ShowForm1();
+            form.Controls[box].Text = entry;
+            List<string> shown = new List<string>();
+            // MessageBox.Show blocks Done_Click; this timer ticks inside its loop and closes it.
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is Form1 || f is Form2)
+                        continue;
+                    // Mono's MessageBox keeps its message in this field.
+                    shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            PressDone(form);
+            timer.Dispose();
+
+            Assert.Equal(new[] { message }, shown);
+            Assert.Null(Results());
+        }
+
+        [Fact]
+        public void DoneAgainShowsTheNewRunInTheOneResultsWindow()
+        {
+            Form1 form = ShowForm1();
+            PressDone(form);
+            Form2 first = Results();
+            string firstWeights = first.WeightsBox.Text;
+
+            PressDone(form);
+            Assert.Single(Application.OpenForms.OfType<Form2>());
+            Assert.Same(first, Results());
+            Assert.NotEqual(firstWeights, first.WeightsBox.Text);
+
+            // The user closes the results window, then presses Done again.
+            first.Close();
+            PressDone(form);
+            Form2 again = Results();
+            Assert.NotNull(again);
+            Assert.True(again.Visible);
+            Assert.Equal(4, again.WeightsBox.Text.Split(new[] { Sample }, StringSplitOptions.RemoveEmptyEntries).Length);
+            Assert.StartsWith("Accuracy = ", again.AccuracyBox.Text);
+        }
+    }
+}
