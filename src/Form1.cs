@@ -273,7 +273,7 @@ namespace Momenteum_Neural_Network
                     for (int l = 0; l < Layers[j].Nodes.Count; l++)
                     {
                         Layers[j + 1].Nodes[k].Net += Layers[j].Nodes[l].sNet * Layers[j].Nodes[l].Weight[k];
-                        PrintAll += "Weight from node " + (k + 1) + " to node " + (l + 1) + ": " + Layers[j].Nodes[l].Weight[k] + "\r\n";
+                        PrintAll += "Weight from node " + (l + 1) + " to node " + (k + 1) + ": " + Layers[j].Nodes[l].Weight[k] + "\r\n";
                     }
                     Layers[j + 1].Nodes[k].sNet = 1 / (1 + Math.Exp(-Layers[j + 1].Nodes[k].Net));
                 }
@@ -374,19 +374,17 @@ namespace Momenteum_Neural_Network
                 ButtonDone = true;
         }
         /// <summary>
-        /// Counters are reset before each run. Create runs once, so each held-out round starts from
-        /// the weights left by the previous round.
+        /// Counters are reset before each run, and the training counters before each held-out
+        /// round. Create runs once, so each held-out round starts from the weights left by the
+        /// previous round.
         /// </summary>
         private void Done_Click(object sender, EventArgs e)
         {
             ForTesting = -1;
-            Counter = 0;
             UserIterations = -1;
-            Iterations = 0;
             Classified = 0;
             UnClassified = 0;
             Accuracy = 0;
-            isDone = false;
             DoneButton();
             if (!ButtonDone)
                 return;
@@ -395,6 +393,9 @@ namespace Momenteum_Neural_Network
             for (int i = 0; i < MyData.Count; i++)
             {
                 ForTesting = i;
+                Counter = 0;
+                Iterations = 0;
+                isDone = false;
                 Train();
                 Test();
 
