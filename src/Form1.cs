@@ -20,8 +20,8 @@ namespace Momenteum_Neural_Network
         }
 
         /// <summary>
-        /// One Form2 is reused across runs. Each run overwrites its text boxes before showing it
-        /// again.
+        /// One Form2 is reused across runs until the user closes it, which disposes it; the next
+        /// run then makes a new one. Each run overwrites its text boxes before showing it again.
         /// </summary>
         Form2 F2=new Form2();
         
@@ -403,6 +403,8 @@ namespace Momenteum_Neural_Network
             // For example, 3 of 4 classified gives 0.75. With no samples the divisor is 0 and the
             // result is NaN.
             Accuracy = (double)Classified / (Classified + UnClassified);
+            if (F2.IsDisposed)
+                F2 = new Form2();
             F2.WeightsBox.Text=PrintAll;
             F2.AccuracyBox.Text="Accuracy = Classified / (Classified + UnClassified) = " + Classified + "/ (" + Classified + "+" + UnClassified + ") = " + Accuracy;
             F2.Show();

@@ -138,12 +138,13 @@ namespace Momenteum_Neural_Network.Tests
             Form1 form = ShowForm1();
             PressDone(form);
             Form2 first = Results();
-            string firstWeights = first.WeightsBox.Text;
 
+            // A third hidden node shows that the open window took the new run.
+            form.Controls["HiddenBox"].Text = "3";
             PressDone(form);
             Assert.Single(Application.OpenForms.OfType<Form2>());
             Assert.Same(first, Results());
-            Assert.NotEqual(firstWeights, first.WeightsBox.Text);
+            Assert.Contains("Weight from node 2 to node 3: ", first.WeightsBox.Text);
 
             // The user closes the results window, then presses Done again.
             first.Close();
