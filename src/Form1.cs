@@ -39,8 +39,8 @@ namespace Momenteum_Neural_Network
         int ForTesting = -1;
         int Counter = 0;
         /// <summary>
-        /// Iterations starts at 0 and only grows, so -1 never matches it. Until a value is parsed,
-        /// training stops only by the error rule.
+        /// -1 until a value is parsed. Training stops once Iterations reaches it, so a limit of 0 or
+        /// below stops it after the first sample.
         /// </summary>
         int UserIterations = -1;
         int Iterations = 0;
@@ -57,7 +57,7 @@ namespace Momenteum_Neural_Network
         /// <summary>
         /// A neuron. Net is the weighted input sum and sNet the sigmoid output; for input nodes,
         /// sNet is the raw input. Error is the backpropagated delta, and Weight[k] leads to node k
-        /// of the next layer.
+        /// of the next layer. WeightChange[k] is the last change to Weight[k].
         /// </summary>
         public class Node
         {
@@ -66,6 +66,7 @@ namespace Momenteum_Neural_Network
             public double sNet;
             public Layer MyLayer;
             public List<double> Weight = new List<double>();
+            public List<double> WeightChange = new List<double>();
 
         }
         public class Layer
@@ -128,6 +129,7 @@ namespace Momenteum_Neural_Network
                     for (int k = 0; k < Layers[j + 1].Nodes.Count; k++)
                     {
                         Layers[j].Nodes[i].Weight.Add(d = r.Next(0,5));
+                        Layers[j].Nodes[i].WeightChange.Add(0);
                     }
                 } 
             }
@@ -139,6 +141,7 @@ namespace Momenteum_Neural_Network
                     for (int k = 0; k < Layers[Layers.Count - 1].Nodes.Count; k++)
                     {
                         Layers[Layers.Count - 2].Nodes[i].Weight.Add(d = r.Next(0, 5));
+                        Layers[Layers.Count - 2].Nodes[i].WeightChange.Add(0);
                     }
                 }
 
@@ -225,22 +228,24 @@ namespace Momenteum_Neural_Network
 
                         }
                         // Weights change only after every delta is computed, so backpropagation
-                        // used the old weights. The new weight is Momenteum * old + LearningRate *
-                        // sNet * delta.
+                        // used the old weights. The change is Momenteum * last change + LearningRate
+                        // * sNet * delta, and it is added to the old weight.
                         for (int j = 0; j < Layers.Count - 1; j++)
                         {
                             for (int k = 0; k < Layers[j].Nodes.Count; k++)
                             {
                                 for (int l = 0; l < Layers[j + 1].Nodes.Count; l++)
                                 {
-                                    Layers[j].Nodes[k].Weight[l] = Momenteum * Layers[j].Nodes[k].Weight[l] + LearningRate * Layers[j].Nodes[k].sNet * Layers[j + 1].Nodes[l].Error;
+                                    Layers[j].Nodes[k].WeightChange[l] = Momenteum * Layers[j].Nodes[k].WeightChange[l] + LearningRate * Layers[j].Nodes[k].sNet * Layers[j + 1].Nodes[l].Error;
+                                    Layers[j].Nodes[k].Weight[l] = Layers[j].Nodes[k].Weight[l] + Layers[j].Nodes[k].WeightChange[l];
                                 }
                             }
                         }
                     }
                     // Stops after MyData.Count - 1 consecutive samples are under MSE, which is all
-                    // but the held-out one, or when Iterations equals the user limit.
-                    if (Counter == MyData.Count - 1 || Iterations == UserIterations)
+                    // but the held-out one, so a lone sample stops at once. It also stops when
+                    // Iterations reaches the user limit.
+                    if (Counter >= MyData.Count - 1 || Iterations >= UserIterations)
                     {
                         isDone = true;
                         break;
@@ -284,11 +289,11 @@ namespace Momenteum_Neural_Network
             int ToBeClassified = Convert.ToInt32(Layers[Layers.Count - 1].Nodes[0].sNet);
 
             int i = 0;
-            // A match with the Desired value of any sample counts as classified. i reaches
-            // MyData.Count only when nothing matched.
+            // A match with the held-out sample's own Desired value counts as classified. i reaches
+            // MyData.Count only when it does not match.
             for (i = 0; i < MyData.Count; i++)
             {
-                if (ToBeClassified == MyData[i].Desired)
+                if (ToBeClassified == MyData[ForTesting].Desired)
                 {
                     Classified++;
                     break;
@@ -311,8 +316,11 @@ namespace Momenteum_Neural_Network
             double parsed = 0;
             for (int i = 0; i < InputsLBox.Lines.Length; i++)
             {
+                // A blank line, such as the one after a final newline, holds no sample.
+                if (InputsLBox.Lines[i].Trim() == "")
+                    continue;
                 // Splits on runs of whitespace, and the last token of each line is the target.
-                string[] t = Regex.Split(InputsLBox.Lines[i], @"\s{1,}");
+                string[] t = Regex.Split(InputsLBox.Lines[i].Trim(), @"\s{1,}");
                 NumberOfNodesInInputLayer = t.Length - 1;
                 Data D = new Data();
                 for (int j = 0; j < NumberOfNodesInInputLayer; j++)
@@ -323,7 +331,7 @@ namespace Momenteum_Neural_Network
                 MyData.Add(D);
             }
             // For example, "3 2" gives two hidden layers with 3 and 2 nodes.
-            string[] s = Regex.Split(HiddenBox.Text, @"\s{1,}");
+            string[] s = Regex.Split(HiddenBox.Text.Trim(), @"\s{1,}");
             NumberOfHiddenLayers = s.Length;
             for (int i = 0; i < s.Length; i++)
             {

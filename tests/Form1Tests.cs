@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -87,17 +88,61 @@ namespace Momenteum_Neural_Network.Tests
                 string[] t = Xor[i].Split(' ');
                 Assert.StartsWith("Input 1: " + t[0] + ", Input 2: " + t[1] + ", \r\n", blocks[i]);
             }
-            // Each round trains with its own sample held out, so no two rounds end on the same
-            // weights.
-            List<string> trained = blocks.Select(b => b.Substring(b.IndexOf("\r\n"))).ToList();
-            Assert.Equal(4, trained.Distinct().Count());
             // Layer 2 holds a single output node, so every weight into it goes to node 1.
             string intoOutput = blocks[0].Substring(blocks[0].IndexOf("Weights from Layer 1 to Layer 2:"));
             Assert.Equal(2, intoOutput.Split('\n').Count(l => l.StartsWith("Weight from node ")));
             Assert.Contains("Weight from node 1 to node 1: ", intoOutput);
             Assert.Contains("Weight from node 2 to node 1: ", intoOutput);
-            // Either output, 0 or 1, matches some sample's Desired value, so all four count.
-            Assert.Equal("Accuracy = Classified / (Classified + UnClassified) = 4/ (4+0) = 1", accuracy);
+            // Each tested sample counts once, as classified or not.
+            Match counts = Regex.Match(accuracy, @"^Accuracy = Classified / \(Classified \+ UnClassified\) = (\d)/ \(\1\+(\d)\) = ");
+            Assert.True(counts.Success, accuracy);
+            Assert.Equal(4, int.Parse(counts.Groups[1].Value) + int.Parse(counts.Groups[2].Value));
+        }
+
+        // Both samples have input 0, so each round trains toward the other sample's target, ending
+        // on other weights than the round before, and misses the held-out one. Blank lines and
+        // spaces at either end of a line or of the hidden sizes are passed over.
+        [Theory]
+        [InlineData("0 0\r\n0 1", "2")]
+        [InlineData(" 0 0 \r\n0  1 \r\n", "2 ")]
+        public void HeldOutSampleCountsAgainstItsOwnTarget(string data, string hidden)
+        {
+            Form1 form = ShowForm1();
+            form.InputsLBox.Text = data;
+            form.Controls["HiddenBox"].Text = hidden;
+            form.Controls["MomenteumBox"].Text = "0.5";
+            PressDone(form);
+
+            string[] blocks = Results().WeightsBox.Text.Split(new[] { Sample }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(2, blocks.Length);
+            Assert.NotEqual(blocks[0], blocks[1]);
+            Assert.Equal("Accuracy = Classified / (Classified + UnClassified) = 0/ (0+2) = 0", Results().AccuracyBox.Text);
+        }
+
+        [Fact]
+        public void MomentumBelowOneKeepsWhatTrainingLearned()
+        {
+            Form1 form = ShowForm1();
+            // Weights start at 0 to 4, so the output starts at 0.5 or above. Bringing it under 0.1
+            // needs a weight into the output node below -1.
+            form.InputsLBox.Lines = new[] { "1 0", "1 0" };
+            form.Controls["MomenteumBox"].Text = "0.5";
+            PressDone(form);
+
+            IEnumerable<double> weights = Results().WeightsBox.Text.Split('\n').Where(l => l.StartsWith("Weight from node ")).Select(l => double.Parse(l.Substring(l.IndexOf(": ") + 2)));
+            Assert.True(weights.Min() < -1, Results().WeightsBox.Text);
+        }
+
+        [Fact]
+        public void OneSampleIsTestedWithoutHanging()
+        {
+            Form1 form = ShowForm1();
+            // The output starts at 0.5 or above, so the only sample is already under this error.
+            form.InputsLBox.Lines = new[] { "1 1" };
+            form.Controls["MSEBox"].Text = "0.5";
+            PressDone(form);
+
+            Assert.Single(Results().WeightsBox.Text.Split(new[] { Sample }, StringSplitOptions.RemoveEmptyEntries));
         }
 
         [Theory]
