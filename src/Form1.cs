@@ -317,10 +317,11 @@ namespace Momenteum_Neural_Network
             for (int i = 0; i < InputsLBox.Lines.Length; i++)
             {
                 // A blank line, such as the one after a final newline, holds no sample.
-                if (InputsLBox.Lines[i].Trim() == "")
+                string line = InputsLBox.Lines[i].Trim();
+                if (line == "")
                     continue;
                 // Splits on runs of whitespace, and the last token of each line is the target.
-                string[] t = Regex.Split(InputsLBox.Lines[i].Trim(), @"\s{1,}");
+                string[] t = Regex.Split(line, @"\s{1,}");
                 NumberOfNodesInInputLayer = t.Length - 1;
                 Data D = new Data();
                 for (int j = 0; j < NumberOfNodesInInputLayer; j++)
