@@ -36,6 +36,14 @@ namespace Momenteum_Neural_Network.Tests
             return (Form2)Application.OpenForms["Form2"];
         }
 
+        /// <summary>
+        /// The report text split into one block for each tested sample.
+        /// </summary>
+        static string[] Blocks(string weights)
+        {
+            return weights.Split(new[] { Sample }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
         static Form1 ShowForm1()
         {
             Form1 form = new Form1();
@@ -81,7 +89,7 @@ namespace Momenteum_Neural_Network.Tests
             timer.Dispose();
 
             Assert.Null(failure);
-            string[] blocks = weights.Split(new[] { Sample }, StringSplitOptions.RemoveEmptyEntries);
+            string[] blocks = Blocks(weights);
             Assert.Equal(4, blocks.Length);
             for (int i = 0; i < Xor.Length; i++)
             {
@@ -113,7 +121,7 @@ namespace Momenteum_Neural_Network.Tests
             form.Controls["MomenteumBox"].Text = "0.5";
             PressDone(form);
 
-            string[] blocks = Results().WeightsBox.Text.Split(new[] { Sample }, StringSplitOptions.RemoveEmptyEntries);
+            string[] blocks = Blocks(Results().WeightsBox.Text);
             Assert.Equal(2, blocks.Length);
             Assert.NotEqual(blocks[0], blocks[1]);
             Assert.Equal("Accuracy = Classified / (Classified + UnClassified) = 0/ (0+2) = 0", Results().AccuracyBox.Text);
@@ -142,7 +150,7 @@ namespace Momenteum_Neural_Network.Tests
             form.Controls["MSEBox"].Text = "0.5";
             PressDone(form);
 
-            Assert.Single(Results().WeightsBox.Text.Split(new[] { Sample }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Single(Blocks(Results().WeightsBox.Text));
         }
 
         [Theory]
@@ -197,7 +205,7 @@ namespace Momenteum_Neural_Network.Tests
             Form2 again = Results();
             Assert.NotNull(again);
             Assert.True(again.Visible);
-            Assert.Equal(4, again.WeightsBox.Text.Split(new[] { Sample }, StringSplitOptions.RemoveEmptyEntries).Length);
+            Assert.Equal(4, Blocks(again.WeightsBox.Text).Length);
             Assert.StartsWith("Accuracy = ", again.AccuracyBox.Text);
         }
     }
