@@ -86,13 +86,11 @@ namespace Momenteum_Neural_Network
         void Create()
         {
             Layers = new List<Layer>();
-            Layer L = new Layer();
             Node N = new Node();
             Random r=new Random();
             for (int i = 0; i < NumberOfHiddenLayers+2; i++)
             {
-                 L=new Layer();
-                Layers.Add(L);
+                Layers.Add(new Layer());
             }
             // The input width comes from the last parsed dataset line.
             for (int i = 0; i < NumberOfNodesInInputLayer; i++)
@@ -120,7 +118,6 @@ namespace Momenteum_Neural_Network
             N.sNet = 0;
             Layers[Layers.Count - 1].Nodes.Add(N);
 
-            double d;
             for (int j = 0; j < NumberOfHiddenLayers; j++)
             {
                 for (int i = 0; i < Layers[j].Nodes.Count; i++)
@@ -128,7 +125,7 @@ namespace Momenteum_Neural_Network
                     Layers[j].Nodes[i].MyLayer = Layers[j + 1];
                     for (int k = 0; k < Layers[j + 1].Nodes.Count; k++)
                     {
-                        Layers[j].Nodes[i].Weight.Add(d = r.Next(0,5));
+                        Layers[j].Nodes[i].Weight.Add(r.Next(0,5));
                         Layers[j].Nodes[i].WeightChange.Add(0);
                     }
                 } 
@@ -140,7 +137,7 @@ namespace Momenteum_Neural_Network
                     Layers[Layers.Count - 2].Nodes[i].MyLayer = Layers[Layers.Count - 1];
                     for (int k = 0; k < Layers[Layers.Count - 1].Nodes.Count; k++)
                     {
-                        Layers[Layers.Count - 2].Nodes[i].Weight.Add(d = r.Next(0, 5));
+                        Layers[Layers.Count - 2].Nodes[i].Weight.Add(r.Next(0, 5));
                         Layers[Layers.Count - 2].Nodes[i].WeightChange.Add(0);
                     }
                 }
