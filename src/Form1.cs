@@ -64,7 +64,7 @@ namespace Momenteum_Neural_Network
             public double Net;
             public double Error;
             public double sNet;
-            public Layer MyLayer;
+            public Layer NextLayer;
             public List<double> Weight = new List<double>();
             public List<double> WeightChange = new List<double>();
 
@@ -122,7 +122,7 @@ namespace Momenteum_Neural_Network
             {
                 for (int i = 0; i < Layers[j].Nodes.Count; i++)
                 {
-                    Layers[j].Nodes[i].MyLayer = Layers[j + 1];
+                    Layers[j].Nodes[i].NextLayer = Layers[j + 1];
                     for (int k = 0; k < Layers[j + 1].Nodes.Count; k++)
                     {
                         Layers[j].Nodes[i].Weight.Add(r.Next(0,5));
@@ -134,7 +134,7 @@ namespace Momenteum_Neural_Network
                 // stops one layer short of it.
                 for (int i = 0; i < Layers[Layers.Count - 2].Nodes.Count; i++)
                 {
-                    Layers[Layers.Count - 2].Nodes[i].MyLayer = Layers[Layers.Count - 1];
+                    Layers[Layers.Count - 2].Nodes[i].NextLayer = Layers[Layers.Count - 1];
                     for (int k = 0; k < Layers[Layers.Count - 1].Nodes.Count; k++)
                     {
                         Layers[Layers.Count - 2].Nodes[i].Weight.Add(r.Next(0, 5));
