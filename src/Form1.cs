@@ -285,18 +285,10 @@ namespace Momenteum_Neural_Network
             // output becomes 0 or 1, and 0.5 becomes 0.
             int ToBeClassified = Convert.ToInt32(Layers[Layers.Count - 1].Nodes[0].sNet);
 
-            int i = 0;
-            // A match with the held-out sample's own Desired value counts as classified. i reaches
-            // MyData.Count only when it does not match.
-            for (i = 0; i < MyData.Count; i++)
-            {
-                if (ToBeClassified == MyData[ForTesting].Desired)
-                {
-                    Classified++;
-                    break;
-                }
-            }
-            if (i == MyData.Count)
+            // A match with the held-out sample's own Desired value counts as classified.
+            if (ToBeClassified == MyData[ForTesting].Desired)
+                Classified++;
+            else
                 UnClassified++;
         }
         /// <summary>
